@@ -20,9 +20,8 @@ public class CargoDeliveryAnim : MonoBehaviour
     void Update()
     {
 
-        // Once "Close" is set it is never cleared here, so gravity is switched off again on the
-        // frame after the trigger.
-        if (Diggi.GetBool("Close"))
+        // Gravity stays off until the trigger sets "Close", and stays on after it.
+        if (!Diggi.GetBool("Close"))
         {
             Cargo1.useGravity = false;
             Cargo2.useGravity = false;

@@ -71,7 +71,7 @@ public class MASHSettings : ScriptableObject
 
 
     [SerializeField]
-	public string UNITY_PROJECT_ID_ANDROID = "UNITY_ADS_ANDROID";
+	public string UNITY_PROJECT_ID_ANDROID = "UNITY_PROJECT_ID_ANDROID";
 
 
     /// <summary>
@@ -144,7 +144,7 @@ public class MASHSettings : ScriptableObject
 
 
     [SerializeField]
-	public string UNITY_PROJECT_ID_IOS = "UNITY_ADS_ANDROID";
+	public string UNITY_PROJECT_ID_IOS = "UNITY_PROJECT_ID_IOS";
 
 
 

@@ -52,7 +52,8 @@ public class TaskHandler : MonoBehaviour
     }
     void helpTexts()
     {
-        HelpTexts(LevelNo);
+        // Free mode keeps its own text: no level help is set over it.
+        HelpTexts(PlayerPrefs.GetInt("FreeMode") == 1 ? -1 : LevelNo);
     }
 
     /// <summary>
