@@ -33,8 +33,9 @@ namespace UnityEngine
 
     public class Animation : Behaviour
     {
-        public bool isPlaying { get; private set; }
-        public void Play() => isPlaying = true;
+        public void Play()
+        {
+        }
     }
 
     public class Rigidbody : Component

@@ -95,7 +95,7 @@ namespace UnityEngine
     {
         public static float deltaTime { get; internal set; }
         public static float timeScale { get; set; } = 1;
-        public static float time { get; internal set; }
+        internal static float time;
     }
 
     public class WaitForSeconds

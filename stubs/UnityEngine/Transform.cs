@@ -9,7 +9,7 @@ namespace UnityEngine
 
         public Vector3 position { get; set; }
         public Quaternion rotation { get; set; } = Quaternion.identity;
-        public Transform parent { get; private set; }
+        internal Transform parent { get; private set; }
 
         public void SetParent(Transform parent)
         {
