@@ -74,14 +74,20 @@ public class LevelTests : Host
         Assert.False(controller.LevelFailedScreen.activeSelf);
     }
 
+    static GameObject Jeep(out Transform body)
+    {
+        GameObject jeep = Obj("jeep");
+        body = Obj("body").transform;
+        body.SetParent(jeep.transform);
+        return jeep;
+    }
+
     [Fact]
     public void PoliceChaseTheJeepAndCatchIt()
     {
         GamePlayController controller = Controller();
-        GameObject jeep = Obj("jeep");
-        GameObject body = Obj("body");
-        body.transform.SetParent(jeep.transform);
-        body.transform.position = new Vector3(10, 0, 0);
+        GameObject jeep = Jeep(out Transform body);
+        body.position = new Vector3(10, 0, 0);
         PoliceCarNavMesh police = Obj("police").AddComponent<PoliceCarNavMesh>();
         police.jeep = jeep;
         police.speed = 4;
@@ -96,7 +102,7 @@ public class LevelTests : Host
         Run(1);
         Assert.Equal(6, police.transform.position.x, 3);
         Assert.False(police.Agent.isStopped);
-        body.transform.position = new Vector3(9, 0, 0);
+        body.position = new Vector3(9, 0, 0);
         Engine.Step(0.25f);
         Assert.True(police.Agent.isStopped);
 
@@ -108,9 +114,7 @@ public class LevelTests : Host
     public void PoliceFollowTheJeepResetAndCatchOnCollision()
     {
         GamePlayController controller = Controller();
-        GameObject jeep = Obj("jeep");
-        GameObject body = Obj("body");
-        body.transform.SetParent(jeep.transform);
+        GameObject jeep = Jeep(out Transform body);
         GameObject resetPoint = Obj("reset");
         resetPoint.tag = "PoliceResetPoint";
         resetPoint.transform.position = new Vector3(0, 0, -20);
@@ -121,7 +125,7 @@ public class LevelTests : Host
         follow.gameObject.AddComponent<PoliceSuccess>();
 
         Engine.Step(0.25f);
-        Assert.Same(body.transform, follow.CarAiScript.Target);
+        Assert.Same(body, follow.CarAiScript.Target);
         follow.gameObject.SendMessage("ResetPos");
         Assert.Equal(-20, follow.transform.position.z);
 

@@ -83,6 +83,15 @@ public class PassengerTests : Host
         return drop;
     }
 
+    static PassengerHandler Pairs()
+    {
+        PassengerHandler handler = Obj("handler").AddComponent<PassengerHandler>();
+        handler.Drop = Objs(7, true);
+        handler.Pick = Objs(7, true);
+        handler.Images = Objs(7, true);
+        return handler;
+    }
+
     [Fact]
     public void DroppedPassengerPaysAndNextPassengerIsShown()
     {
@@ -94,10 +103,7 @@ public class PassengerTests : Host
         leave.PassengersPosition = new[] { Obj("marker") };
         leave.targetPosition = Obj("target");
         leave.targetPosition.transform.position = new Vector3(0, 0, 9);
-        PassengerHandler handler = Obj("handler").AddComponent<PassengerHandler>();
-        handler.Drop = Objs(7, true);
-        handler.Pick = Objs(7, true);
-        handler.Images = Objs(7, true);
+        PassengerHandler handler = Pairs();
         PassengerHandler.Pcount = 2;
         PickPassenger.IsPassengerPicked = true;
 
@@ -138,10 +144,7 @@ public class PassengerTests : Host
     [Fact]
     public void PassengerPairWrapsAtSeven()
     {
-        PassengerHandler handler = Obj("handler").AddComponent<PassengerHandler>();
-        handler.Drop = Objs(7, true);
-        handler.Pick = Objs(7, true);
-        handler.Images = Objs(7, true);
+        PassengerHandler handler = Pairs();
         PassengerHandler.Pcount = 7;
         PassengerHandler.PFlag = true;
         Engine.Step(0.25f);
