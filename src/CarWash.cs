@@ -72,7 +72,7 @@ public class CarWash : MonoBehaviour
 
     void OnTriggerEnter(Collider other)
     {
-        // Only the Player tag starts the timer; exit resets it for any collider.
+        // Only the Player tag starts the timer; only the Player leaving resets it.
         if (other.gameObject.CompareTag("Player"))
         {
             this.ParkingController.SetActive(true);
@@ -109,6 +109,8 @@ public class CarWash : MonoBehaviour
     /// </summary>
     void OnTriggerExit(Collider other)
     {
+        if (!other.gameObject.CompareTag("Player"))
+            return;
 
         this.ParkingController.SetActive(false);
         ResetTimer();

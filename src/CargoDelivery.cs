@@ -140,6 +140,8 @@ public class CargoDelivery : MonoBehaviour
 
     void OnTriggerExit(Collider other)
     {
+        if (!other.gameObject.CompareTag("Player"))
+            return;
 
         this.ParkingController.SetActive(false);
         

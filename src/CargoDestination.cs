@@ -121,6 +121,8 @@ public class CargoDestination : MonoBehaviour
 
     void OnTriggerExit(Collider other)
     {
+        if (!other.gameObject.CompareTag("Player"))
+            return;
 
         this.ParkingController.SetActive(false);
 

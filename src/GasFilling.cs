@@ -101,6 +101,8 @@ public class GasFilling : MonoBehaviour
     }
     void OnTriggerExit(Collider other)
     {
+        if (!other.gameObject.CompareTag("Player"))
+            return;
 
         this.ParkingController.SetActive(false);
         ResetTimer();

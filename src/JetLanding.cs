@@ -60,7 +60,8 @@ public class JetLanding : MonoBehaviour {
 
     void OnTriggerExit(Collider other)
     {
-        // There is no tag check, so any collider leaving restarts the wait.
+        if (!other.gameObject.CompareTag("Player"))
+            return;
         ResetTimer();
     }
     // Timer to know when the car is perfectly parked on the designated parking space

@@ -79,6 +79,8 @@ public class MaintenanceOfCar : MonoBehaviour
     }
     void OnTriggerExit(Collider other)
     {
+        if (!other.gameObject.CompareTag("Player"))
+            return;
 
         this.ParkingController.SetActive(false);
         ResetTimer();

@@ -12,6 +12,7 @@ public class PassengerDrop : MonoBehaviour
     public GameObject[] inactiveObjects, activeObjects;
     public static bool resetPositions;
     public bool DummyPickPassenger;
+    bool dropFinished;
 
     // Start is called before the first frame update
     void Start()
@@ -27,8 +28,9 @@ public class PassengerDrop : MonoBehaviour
         DummyPickPassenger = PickPassenger.IsPassengerPicked;
         ParkingCheck();
         // When the drop animation finishes, the scene objects are reset and the next passenger
-        // index is advanced. Pcount goes up once per frame while that state stays current.
-        if (Car.GetCurrentAnimatorStateInfo(0).IsName("Finished"))
+        // index is advanced once, on the frame the state is reached.
+        bool finished = Car.GetCurrentAnimatorStateInfo(0).IsName("Finished");
+        if (finished && !dropFinished)
         {
             resetPositions = true;
             for (int i = 0; i < inactiveObjects.Length; i++)
@@ -42,6 +44,7 @@ public class PassengerDrop : MonoBehaviour
             PassengerHandler.PFlag = true;
             PassengerHandler.Pcount++;
         }
+        dropFinished = finished;
     }
 
     void OnTriggerEnter(Collider other)
@@ -74,6 +77,8 @@ public class PassengerDrop : MonoBehaviour
     }
     void OnTriggerExit(Collider other)
     {
+        if (!other.gameObject.CompareTag("Player"))
+            return;
         ParkingController.SetActive(false);
         ResetTimer();
     }

@@ -84,10 +84,12 @@ public class PickPassenger : MonoBehaviour
         Invoke("PickYourPassenger", 0.5f);        
     }
     /// <summary>
-    /// Leaving the zone for any collider cancels progress, so parking has to start again from zero.
+    /// The player leaving the zone cancels progress, so parking has to start again from zero.
     /// </summary>
     void OnTriggerExit(Collider other)
     {
+        if (!other.gameObject.CompareTag("Player"))
+            return;
         ParkingController.SetActive(false);
         ResetTimer();
     }

@@ -31,7 +31,10 @@ public class TaskHandler : MonoBehaviour
         // While the panel is dismissed only the help button is shown. Otherwise both buttons are
         // forced on the help side.
         if (BG.GetBool("Exit") == true)
+        {
+            exitBtn.SetActive(false);
             Helpbtn.SetActive(true);
+        }
         else
         {
             exitBtn.SetActive(true);

@@ -44,7 +44,7 @@ public class CargoTests : Host
         CargoDelivery cargo = Loading();
         Engine.Step(0.25f);
         Enter(cargo.gameObject);
-        cargo.gameObject.SendMessage("OnTriggerExit", cargo.gameObject.AddComponent<Collider>());
+        Exit(cargo.gameObject);
         Enter(cargo.gameObject);
         Assert.False(cargo.ParkingController.activeSelf);
 
@@ -53,7 +53,7 @@ public class CargoTests : Host
         Enter(cargo.gameObject);
         Assert.True(cargo.ParkingController.activeSelf);
 
-        cargo.gameObject.SendMessage("OnTriggerExit", cargo.gameObject.GetComponent<Collider>());
+        Exit(cargo.gameObject);
         Run(9.75f);
         Enter(cargo.gameObject);
         Assert.False(cargo.ParkingController.activeSelf);

@@ -57,6 +57,13 @@ public abstract class Host : IDisposable
         zone.SendMessage("OnTriggerEnter", other.AddComponent<Collider>());
     }
 
+    protected static void Exit(GameObject zone)
+    {
+        GameObject player = Obj("Player");
+        player.tag = "Player";
+        zone.SendMessage("OnTriggerExit", player.AddComponent<Collider>());
+    }
+
     // The player arrives after the zone has started, then stays 5 s and through the blackout.
     protected static void Park(GameObject zone)
     {

@@ -79,7 +79,7 @@ public class PassengerTests : Host
         drop.BlackOut = Obj("blackout", false);
         drop.inactiveObjects = new[] { Obj("road") };
         drop.activeObjects = new[] { Obj("dropScene", false) };
-        drop.Car = drop.activeObjects[0].AddComponent<Animator>();
+        drop.Car = Obj("car").AddComponent<Animator>();
         return drop;
     }
 

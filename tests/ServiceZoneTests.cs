@@ -78,7 +78,7 @@ public class ServiceZoneTests : Host
         Run(4);
         Assert.Equal(0.8f, parking.GetComponent<Image>().fillAmount, 3);
 
-        zone.gameObject.SendMessage("OnTriggerExit", parking.AddComponent<Collider>());
+        Exit(zone.gameObject);
         Assert.False(parking.activeSelf);
         Enter(zone.gameObject);
         Run(4);
