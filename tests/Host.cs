@@ -50,18 +50,16 @@ public abstract class Host : IDisposable
             Engine.Step(0.25f);
     }
 
-    protected static void Enter(GameObject zone, string tag = "Player")
+    protected static void Enter(GameObject zone, string tag = "Player", string message = "OnTriggerEnter")
     {
         GameObject other = Obj(tag);
         other.tag = tag;
-        zone.SendMessage("OnTriggerEnter", other.AddComponent<Collider>());
+        zone.SendMessage(message, other.AddComponent<Collider>());
     }
 
     protected static void Exit(GameObject zone)
     {
-        GameObject player = Obj("Player");
-        player.tag = "Player";
-        zone.SendMessage("OnTriggerExit", player.AddComponent<Collider>());
+        Enter(zone, "Player", "OnTriggerExit");
     }
 
     // The player arrives after the zone has started, then stays 5 s and through the blackout.
