@@ -92,7 +92,7 @@ public class CarWash : MonoBehaviour
             // Lerp clamps t to 0..1, so with 0.2 per second the bar is full after 5 seconds, e.g.
             // 2.5 s gives 0.5.
             value = Mathf.Lerp(0, maxValue, 0.2f * TimeValue);
-            this.ParkingController.gameObject.GetComponent<Image>().fillAmount = value;
+            this.ParkingController.GetComponent<Image>().fillAmount = value;
 
             // Reset before the blackout so the charge below runs only once per completed fill.
             if (value >= maxValue)

@@ -110,7 +110,7 @@ public class CargoDelivery : MonoBehaviour
             // Clamped lerp: full after 5 seconds of continuous parking.
             value = Mathf.Lerp(0, maxValue, 0.2f * TimeValue);
 
-            this.ParkingController.gameObject.GetComponent<Image>().fillAmount = value;
+            this.ParkingController.GetComponent<Image>().fillAmount = value;
 
             
 

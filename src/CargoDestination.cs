@@ -94,7 +94,7 @@ public class CargoDestination : MonoBehaviour
             // Full after 5 seconds, e.g. 1 s gives 0.2.
             value = Mathf.Lerp(0, maxValue, 0.2f * TimeValue);
 
-            this.ParkingController.gameObject.GetComponent<Image>().fillAmount = value;
+            this.ParkingController.GetComponent<Image>().fillAmount = value;
 
 
 

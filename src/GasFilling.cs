@@ -81,7 +81,7 @@ public class GasFilling : MonoBehaviour
             TimeValue += Time.deltaTime;
             // Full after 5 seconds of parking.
             value = Mathf.Lerp(0, maxValue, 0.2f * TimeValue);
-            this.ParkingController.gameObject.GetComponent<Image>().fillAmount = value;
+            this.ParkingController.GetComponent<Image>().fillAmount = value;
 
             if (value >= maxValue)
             {

@@ -37,7 +37,7 @@ public class InitialObjectOfLev3 : MonoBehaviour
 
                 foreach (GameObject gO in ObjectsToHideFirst)
                 {
-                    gO.gameObject.SetActive(false);
+                    gO.SetActive(false);
                 }
 
                 FightingObjects.SetActive(true);
@@ -61,7 +61,7 @@ public class InitialObjectOfLev3 : MonoBehaviour
         Time.timeScale = 1;
         foreach (GameObject gO in ObjectsToHideFirst)
         {
-            gO.gameObject.SetActive(true);
+            gO.SetActive(true);
         }
 
         FightingObjects.SetActive(false);

@@ -41,7 +41,7 @@ public class LevelOneParking : MonoBehaviour
             TimeValue += Time.deltaTime;
             // Clamped lerp: full at 5 seconds.
             value = Mathf.Lerp(0, maxValue, 0.2f * TimeValue);
-            gPController.gameObject.GetComponent<Image>().fillAmount = value;
+            gPController.GetComponent<Image>().fillAmount = value;
 
             if (value >= maxValue)
             {

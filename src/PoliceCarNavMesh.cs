@@ -16,7 +16,7 @@ public class PoliceCarNavMesh : MonoBehaviour
     }
     void SetTarget()
     {
-        target = jeep.transform.GetChild(0).gameObject.transform;  //target car
+        target = jeep.transform.GetChild(0);  //target car
     }
 
     void OnTriggerEnter(Collider other)

@@ -18,8 +18,8 @@ public class PoliceFollowScript : MonoBehaviour
     {
         // The reset point and target are looked up again every frame, so the tagged object and the
         // jeep's child must exist throughout play.
-        PoliceCarResetPoint = GameObject.FindGameObjectWithTag("PoliceResetPoint").gameObject.transform;
-        Transform target = jeep.transform.GetChild(0).gameObject.transform;
+        PoliceCarResetPoint = GameObject.FindGameObjectWithTag("PoliceResetPoint").transform;
+        Transform target = jeep.transform.GetChild(0);
         CarAiScript.SetTarget(target);
     }
 
@@ -28,6 +28,6 @@ public class PoliceFollowScript : MonoBehaviour
     /// </summary>
     void ResetPos()
     {
-        PoliceCar.transform.position = PoliceCarResetPoint.transform.position;
+        PoliceCar.position = PoliceCarResetPoint.position;
     }
 }
