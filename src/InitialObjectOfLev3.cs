@@ -18,7 +18,6 @@ public class InitialObjectOfLev3 : MonoBehaviour
     {
 
         int SelectedLevel = PlayerPrefs.GetInt("SelectedLevel");
-        int SelectedBus = PlayerPrefs.GetInt("SelectedBus");
 
         // SelectedLevel reads 0 when never stored, so without a stored value this intro is
         // skipped.

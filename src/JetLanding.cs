@@ -82,12 +82,11 @@ public class JetLanding : MonoBehaviour {
     {
         LevelNo = PlayerPrefs.GetInt("SelectedLevel");
         lockFrom = PlayerPrefs.GetInt("lockFrom");
-        int nextLevel = LevelNo;
-        Debug.Log("LevelNo " + nextLevel);
+        Debug.Log("LevelNo " + LevelNo);
         // Unlocks one more level only when this level is at or past lockFrom and below 9. For
         // example, level 4 with lockFrom 4 stores 5, and replaying an earlier level changes
         // nothing.
-        if (lockFrom <= nextLevel && nextLevel< 9)
+        if (lockFrom <= LevelNo && LevelNo< 9)
         {
             lockFrom++;
             PlayerPrefs.SetInt("lockFrom", lockFrom);

@@ -46,8 +46,7 @@ public class TaskHandler : MonoBehaviour
     {
         // Vehicle index 0 is passed by SendMessage, so the receiver must have a SelectingVehicle
         // method that takes an int.
-        int i = 0;
-        rccCarChange.SendMessage("SelectingVehicle", i);
+        rccCarChange.SendMessage("SelectingVehicle", 0);
         carControls.SetActive(true);
         Map.SetActive(false);
         PickText.text = "Enjoy Driving In The City.";
