@@ -235,9 +235,9 @@ public class MASHSettings : ScriptableObject
         return Instance.BUNDLE_VERSION;
     }
 
-    public void SetAD_SHOW_DELAY(float id)
+    public void SetAD_SHOW_DELAY(float delay)
     {
-        Instance.AD_SHOW_DELAY = id;
+        Instance.AD_SHOW_DELAY = delay;
         DirtyEditor();
     }
 
