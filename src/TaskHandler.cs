@@ -28,8 +28,8 @@ public class TaskHandler : MonoBehaviour
     // Update is called once per frame
     void Update()
     {
-        // While the panel is dismissed only the help button is shown. Otherwise both buttons are
-        // forced on the help side.
+        // While the panel is dismissed only the help button is shown, otherwise only the exit
+        // button.
         if (BG.GetBool("Exit") == true)
         {
             exitBtn.SetActive(false);
